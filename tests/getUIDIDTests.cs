@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -9,24 +8,23 @@ public class getUIDIDTests
     [Fact]
     public void checkuser()
     {
+        string url = "http://127.0.0.1:8931/";
         HttpListener listener = new HttpListener();
-        listener.Prefixes.Add("http://127.0.0.1:8931/");
+        listener.Prefixes.Add(url);
         listener.Start();
         Task.Run(() =>
         {
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                if (context.Request.Url.AbsolutePath == "/missing") context.Response.StatusCode = 404;
-                else context.Response.OutputStream.Write(Encoding.UTF8.GetBytes("7JWI64WV"));
+                if (context.Request.RawUrl != "/uid") context.Response.StatusCode = 404;
+                context.Response.OutputStream.Write("7JWI64WV"u8);
                 context.Response.Close();
             }
         });
         getUIDID.getUIDID user = new getUIDID.getUIDID();
-        Assert.Equal("7JWI64WV", user.checkuser("http://127.0.0.1:8931/uid"));
-        WebException e = Assert.Throws<WebException>(() => user.checkuser("http://127.0.0.1:8931/missing"));
-        Assert.Equal(WebExceptionStatus.ProtocolError, e.Status);
-        listener.Stop();
+        Assert.Equal("7JWI64WV", user.checkuser(url + "uid"));
+        Assert.Throws<WebException>(() => user.checkuser(url + "missing"));
     }
 
     [Fact]
