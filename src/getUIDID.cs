@@ -16,7 +16,7 @@ namespace getUIDID
             req.Method = "GET"; // GET, POST, HEAD, PUT, DELETE 등
             // Throws WebException on error status codes or network failure, so no text is returned
             // then.
-            HttpWebResponse res = (HttpWebResponse)req.GetResponse();
+            using HttpWebResponse res = (HttpWebResponse)req.GetResponse();
             System.IO.Stream stream = res.GetResponseStream(); // 데이터 스트림
             System.IO.StreamReader sr = new System.IO.StreamReader(stream);
             string txt = sr.ReadToEnd(); // 스트림에서 텍스트 읽기
